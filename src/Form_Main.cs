@@ -2,7 +2,6 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Drawing;
 using System.IO.Ports;
-using HmsEmbeddedTools;
 using GW_249xM_Utility.Properties;
 
 namespace GW_249xM_Utility
@@ -28,19 +27,6 @@ namespace GW_249xM_Utility
         /// </summary>
         public int ModbusTotalDeviceCount = 0;
 
-        /// <summary>
-        /// One entry per attached serial device, with a register count for each of the 0x, 1x, 3x
-        /// and 4x areas. This is a struct, so changes must be written through the array index.
-        /// Editing a local copy leaves the array unchanged.
-        /// </summary>
-        public struct MBDeviceInfo
-        {
-            public MbSerialDevice Device;
-            public int Command_0xCount;
-            public int Command_1xCount;
-            public int Command_3xCount;
-            public int Command_4xCount;
-        }
         public MBDeviceInfo[] AllModbusDevices;
 
         /// <summary>
@@ -48,28 +34,6 @@ namespace GW_249xM_Utility
         /// from 0 to MAX_BACNET_OBJECT_COUNT.
         /// </summary>
         public int AllBACnetObjectCount = 0;
-        /// <summary>
-        /// One entry per BACnet object, mapped to a range of Modbus registers on one serial device.
-        /// Like MBDeviceInfo it is a struct, so it must be updated in place through the array
-        /// index.
-        /// </summary>
-        public struct BACnetObjectInfo
-        {
-            public BacnetObjectType ObjectType;
-            public int ObjectIndex;                 // object instance
-
-            public MbFunction MBFunction;
-            public int MBAddress;
-            /// <summary>
-            /// For example, a 32-bit value at MBAddress 100 has Length 2 and occupies registers 100
-            /// and 101.
-            /// </summary>
-            public int Length;                      // (32bit=2,16bit=1)
-
-            public BacnetFormat Format;
-
-            public int Modbus601DeviceAddress;      // 1~255
-        }
         public BACnetObjectInfo[] AllBACnetObject;
 
         /// <summary>
@@ -274,8 +238,8 @@ namespace GW_249xM_Utility
             CBox_ModbusRetry.SelectedIndex = 0;
 
             // Both tables are allocated once at full capacity and never resized. Free slots hold
-            // default structs: Device is null and the counts are zero. The count fields, not the
-            // array length, mark how many entries are valid.
+            // null until an entry is created. The count fields, not the array length, mark how
+            // many entries are valid.
             AllModbusDevices = new MBDeviceInfo[MAX_MODBUS_DEVICE_COUNT];
 
             AllBACnetObject = new BACnetObjectInfo[MAX_BACNET_OBJECT_COUNT];
