@@ -511,10 +511,10 @@ namespace GW_249xM_Utility
                 objectColumns[n][0].ReadOnly = true;
                 objectColumns[n][1].ReadOnly = true;
                 objectColumns[n][5].ReadOnly = true;
-                objectColumns[n][5].Width = 200;
+                objectColumns[n][5].Width = 240;
                 objectColumns[n][6].Width = 35;
                 ((System.Windows.Forms.DataGridViewComboBoxColumn)objectColumns[n][2]).Items.AddRange(new object[] { "Coil Output(0X)", "Input Status(1X)", "Holding Register(4X)", "Input Register(3X)" });
-                ((System.Windows.Forms.DataGridViewComboBoxColumn)objectColumns[n][2]).Width = 160;
+                ((System.Windows.Forms.DataGridViewComboBoxColumn)objectColumns[n][2]).Width = 180;
                 ((System.Windows.Forms.DataGridViewComboBoxColumn)objectColumns[n][4]).Items.AddRange(new object[] { "Bool", "Uint16", "Int16", "Uint32", "Int32", "Float" });
                 objectGrids[n].Columns.AddRange(objectColumns[n]);
                 objectGrids[n].Dock = System.Windows.Forms.DockStyle.Fill;

@@ -268,7 +268,7 @@ namespace GW_249xM_Utility
 
             // One style object is assigned to all ten grids, and its font and alignment are
             // reassigned before each use.
-            DataGridViewCellStyle buttonStyle = new DataGridViewCellStyle();
+            DataGridViewCellStyle buttonStyle = new DataGridViewCellStyle(DataGridView_ModbusDevices.DefaultCellStyle);
             Font f = new Font("Calibri", 11f, FontStyle.Bold);
 
             // The order of the grids is AI, AO, AV, BI, BO, BV, MI, MO, MV.
