@@ -17,6 +17,12 @@ namespace GW_249xM_Utility.Tests
     {
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
+        static Ui()
+        {
+            // Mono's file dialog refuses a typed path while the Desktop folder it remembers is missing.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop, Environment.SpecialFolderOption.DoNotVerify));
+        }
+
         public static T Get<T>(object form, string name)
         {
             return (T)form.GetType().GetField(name, Private).GetValue(form);
@@ -106,7 +112,7 @@ namespace GW_249xM_Utility.Tests
         {
             return form =>
             {
-                All(form).OfType<ComboBox>().First(c => c.Text == "").Text = path;
+                All(form).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 Buttons(form).First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
             };
         }
