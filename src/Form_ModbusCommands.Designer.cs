@@ -280,7 +280,6 @@ namespace GW_249xM_Utility
             // 
             // BTN_OK
             // 
-            this.BTN_OK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.BTN_OK.Image = global::GW_249xM_Utility.Properties.Resources._4856668;
             this.BTN_OK.Location = new System.Drawing.Point(540, 550);
             this.BTN_OK.Name = "BTN_OK";

@@ -193,8 +193,8 @@ namespace GW_249xM_Utility
             // or designer default text, and that must pass too.
             if(!__CheckModuleIP())
             {
-                // BTN_OK has DialogResult.OK in the designer. Setting None keeps the dialog open
-                // after a failed check.
+                // BTN_OK has no DialogResult in the designer, so only the DialogResult.OK set at
+                // the end closes the dialog; a failed check leaves it open.
                 DialogResult = DialogResult.None;
                 return;
             }
@@ -213,7 +213,9 @@ namespace GW_249xM_Utility
                 _Main.AllModbusDevices[_ModbusDeviceIndex].TotalCommands = DataGridView_ModbusCommands.Rows.Count - 1; //扣除DataGridView上的New Command, 此列作為新增Command使用
                 _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands = new Form_Main.MBCommandInfo[DataGridView_ModbusCommands.Rows.Count-1];
 
-                foreach (DataGridViewRow Row_ModbusCommands in this.DataGridView_ModbusCommands.Rows)
+                // Walks a copy of the rows: under Mono the first read of a combo cell's Items can
+                // make the grid re-add its new row, which ends a walk over the live collection.
+                foreach (DataGridViewRow Row_ModbusCommands in this.DataGridView_ModbusCommands.Rows.Cast<DataGridViewRow>().ToList())
                 {
                     if (Row_ModbusCommands.IsNewRow)
                         continue;
