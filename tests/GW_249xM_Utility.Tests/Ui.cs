@@ -42,26 +42,43 @@ namespace GW_249xM_Utility.Tests
 
         /// <summary>
         /// Runs action while a timer hands each modal form that comes up to the next answer, in
-        /// order; a form with no answer left gets its first button or is closed. Returns the
-        /// texts of the message boxes seen.
+        /// order; a form comes up again for the next answer when a message box over it closes and
+        /// its own answer has ended. A form with no answer left gets its first button or is
+        /// closed. Returns the texts of the message boxes seen.
         /// </summary>
         public static List<string> Run(Action action, params Action<Form>[] answers)
         {
             List<string> messages = new List<string>();
             Form last = null;
             int next = 0;
+            Exception failure = null;
+            HashSet<Form> running = new HashSet<Form>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form top = Application.OpenForms.Cast<Form>().ToArray().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null || top == last)
+                if (top == null || top == last || running.Contains(top))
                     return;
                 last = top;
                 FieldInfo text = top.GetType().GetField("msgbox_text", Private);
                 if (text != null)
                     messages.Add((string)text.GetValue(top));
                 Action<Form> answer = next < answers.Length ? answers[next++] : Dismiss;
-                top.BeginInvoke(answer, top);
+                top.BeginInvoke((Action)(() =>
+                {
+                    running.Add(top);
+                    try
+                    {
+                        answer(top);
+                    }
+                    catch (Exception ex)
+                    {
+                        // Closes the form, so that a failed answer ends the action instead of hanging it.
+                        failure = failure ?? ex;
+                        top.Close();
+                    }
+                    running.Remove(top);
+                }));
             };
             timer.Start();
             try
@@ -73,6 +90,8 @@ namespace GW_249xM_Utility.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+                throw new Exception("An answer failed", failure);
             Assert.Equal(answers.Length, next);
             return messages;
         }
