@@ -185,11 +185,12 @@ namespace GW_249xM_Utility
                 string DataForamt= Cell.Value.ToString();
                     
                 MBAddr = int.Parse(Dgv.Rows[e.RowIndex].Cells[3].Value.ToString(), System.Globalization.NumberStyles.Integer);
-                FormatIndex = Cell.Items.IndexOf(DataForamt);
+                FormatIndex = Cell.Items.IndexOf(DataForamt) + 1;
 
                  i = FormatIndex;
-                 // The format index is the selected text's position in the combo's item list.
-                 // Formats 4, 5 and 6 occupy two registers, MBAddr and MBAddr + 1, and the other
+                 // The format code is the selected text's 1-based position in the combo's item list
+                 // (1 Bool ... 6 Float, as in the CSV file). Formats 4, 5 and 6 occupy two
+                 // registers, MBAddr and MBAddr + 1, and the other
                  // formats one. Example: address 40 with format 4 shows "[0040:0041]
                  // (0x0028:0x0029)".
                  switch (i)
