@@ -521,6 +521,9 @@ namespace GW_249xM_Utility
                 objectGrids[n].Name = "DataGridView_BACnet" + objectTypes[n];
                 objectGrids[n].CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.DataGridView_BACnetAI_CellFormatting);
                 objectGrids[n].RowsAdded += new System.Windows.Forms.DataGridViewRowsAddedEventHandler(this.DataGridView_BACnetAI_RowsAdded);
+                // Mono commits a row typed into the entry row without RowsAdded; it raises
+                // UserAddedRow as the next entry row is entered, so that hands on to the same handler.
+                objectGrids[n].UserAddedRow += (sender, e) => this.DataGridView_BACnetAI_RowsAdded(sender, null);
                 objectGrids[n].CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_BACnetAI_CellContentClick);
                 objectGrids[n].CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.DataGridView_BACnetAI_CellValueChanged);
                 objectPages[n].Controls.Add(objectGrids[n]);
