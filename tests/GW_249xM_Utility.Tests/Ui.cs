@@ -28,9 +28,10 @@ namespace GW_249xM_Utility.Tests
             return (T)form.GetType().GetField(name, Private).GetValue(form);
         }
 
-        public static void Call(object form, string handler, object args)
+        /// <summary>Invokes a wired handler of form, as its control (sender, else form) raises it.</summary>
+        public static void Call(object form, string handler, object args, object sender = null)
         {
-            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { form, args });
+            form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { sender ?? form, args });
         }
 
         public static Form_Main NewMain()
