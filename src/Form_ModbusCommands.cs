@@ -274,6 +274,10 @@ namespace GW_249xM_Utility
             int _ColIndex = e.ColumnIndex;
 
             int _IntegerData;
+            // Under Mono a value typed into the entry row reads as null until the row is
+            // committed, just after this event, so there is nothing to check yet.
+            if (_CurrentCell.Value == null)
+                return;
             switch (_ColIndex)
             {
                 case 0:
