@@ -61,13 +61,8 @@ namespace GW_249xM_Utility.Tests
                 Ui.Get<TabControl>(main, "tabControl1").SelectedTab = Ui.Get<TabPage>(main, "tabPage2");
                 Ui.Get<TabControl>(main, "tabControl2").SelectedTab = Ui.Get<TabPage>(main, "tabPage6");
                 DataGridView av = Grid(main, "AV");
-                for (int n = 0; n < 2; n++)
-                {
-                    av.CurrentCell = av.Rows[n].Cells[3];
-                    av.BeginEdit(true);
-                    av.EditingControl.Text = "40";
-                    av.EndEdit();
-                }
+                Ui.Type(av, 0, 3, "40");
+                Ui.Type(av, 1, 3, "40");
                 Assert.Equal(3, av.Rows.Count);
                 Assert.Equal(new object[] { "AV", 1, "40" }, av.Rows[1].Cells.Cast<DataGridViewCell>().Take(4).Where(c => c.ColumnIndex != 2).Select(c => c.Value));
 

@@ -67,7 +67,11 @@ namespace GW_249xM_Utility.Tests
                 Click(main, 1, 1, dialog =>
                 {
                     Fill(dialog, "Valve", "7", "192.0.2.11");
-                    AddCommand(dialog, "Coil Output(0X)", "0", "8");
+                    DataGridView grid = Commands(dialog);
+                    Ui.Type(grid, 0, 1, "0");
+                    grid.Rows[0].Cells[0].Value = "Coil Output(0X)";
+                    grid.Rows[0].Cells[2].Value = "8";
+                    Assert.Equal("[0000:0007]  (0x0000:0x0007)", grid.Rows[0].Cells[3].Value);
                     Save(dialog);
                 });
                 Assert.Equal(new[] { "Valve", "7", "192.0.2.11", "8", "", "", "" }, CsvTests.Row(Devices(main), 1));

@@ -34,6 +34,15 @@ namespace GW_249xM_Utility.Tests
             form.GetType().GetMethod(handler, Private).Invoke(form, new object[] { sender ?? form, args });
         }
 
+        /// <summary>Types text into a grid cell as the user does: edit, type, leave.</summary>
+        public static void Type(DataGridView grid, int row, int column, string text)
+        {
+            grid.CurrentCell = grid.Rows[row].Cells[column];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = text;
+            grid.EndEdit();
+        }
+
         public static Form_Main NewMain()
         {
             Form_Main main = new Form_Main();
