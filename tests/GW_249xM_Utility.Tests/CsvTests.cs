@@ -8,7 +8,7 @@ namespace GW_249xM_Utility.Tests
 {
     public class CsvTests
     {
-        public const string Sample2493 =
+        internal const string Sample2493 =
 @"#,config,Ver,BACnetID,,,,,,
 *,2493,200,12345,,
 #,Ethernet,,,
@@ -42,7 +42,7 @@ namespace GW_249xM_Utility.Tests
 #,,,,,,,,
 ";
 
-        public static string TempFile(string name, string content = null)
+        internal static string TempFile(string name, string content = null)
         {
             string dir = Path.Combine(Path.GetTempPath(), "gw249x-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
@@ -52,14 +52,14 @@ namespace GW_249xM_Utility.Tests
             return path;
         }
 
-        public static void Import(Form_Main main, string content)
+        internal static void Import(Form_Main main, string content)
         {
             string path = TempFile("in.csv", content);
             Ui.Run(Ui.Get<ToolStripMenuItem>(main, "importCSVFileToolStripMenuItem").PerformClick, Ui.File(path));
         }
 
         /// <summary>Exports through the menu; returns the written lines and the message shown.</summary>
-        public static string[] Export(Form_Main main, out string message)
+        internal static string[] Export(Form_Main main, out string message)
         {
             string path = TempFile("out.csv");
             message = Ui.Run(Ui.Get<ToolStripMenuItem>(main, "exportCSVFileToolStripMenuItem").PerformClick,
@@ -67,7 +67,7 @@ namespace GW_249xM_Utility.Tests
             return File.ReadAllLines(path);
         }
 
-        public static string[] Row(DataGridView grid, int row)
+        internal static string[] Row(DataGridView grid, int row)
         {
             return grid.Rows[row].Cells.Cast<DataGridViewCell>().Take(grid.ColumnCount - 1)
                 .Select(c => Convert.ToString(c.Value)).ToArray();
