@@ -190,9 +190,8 @@ namespace GW_249xM_Utility
                  i = FormatIndex;
                  // The format code is the selected text's 1-based position in the combo's item list
                  // (1 Bool ... 6 Float, as in the CSV file). Formats 4, 5 and 6 occupy two
-                 // registers, MBAddr and MBAddr + 1, and the other
-                 // formats one. Example: address 40 with format 4 shows "[0040:0041]
-                 // (0x0028:0x0029)".
+                 // registers, MBAddr and MBAddr + 1, and the other formats one. Example: address
+                 // 40 with format 4 shows "[0040:0041]  (0x0028:0x0029)".
                  switch (i)
                  {
                      case 0:
