@@ -19,6 +19,7 @@ namespace GW_249xM_Utility
 			int i;
 			int count;
 			int offset;
+			UInt16 offset16;
 			string[] Delimiter = new string[1];
 			Delimiter[0] = ",";
 			string[] data = null;
@@ -31,7 +32,7 @@ namespace GW_249xM_Utility
 
 			//***** 開啟設定檔 *****
 			openFileDialog_CSV.Filter = "CSV File|*.csv";
-			openFileDialog_CSV.InitialDirectory = Assembly.GetExecutingAssembly().Location;
+			openFileDialog_CSV.InitialDirectory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
 			if (openFileDialog_CSV.ShowDialog() != DialogResult.OK)
 			{
 				return;
@@ -48,10 +49,10 @@ namespace GW_249xM_Utility
 			}
 
 			//***** 開始檢查CSV檔案格式 *****
-			if ((!data[0].Contains("#config,")) && (!data[0].Contains("#,config,")))
+			if ((data.Length < 3) || ((!data[0].Contains("#config,")) && (!data[0].Contains("#,config,"))))
 			{
 				// Row 0 must carry the config header in either the "#config," or the "#,config,"
-				// form.
+				// form, and rows 1 and 2, read below, must exist.
 				MessageBox.Show("CSV file error!!\nThe CSV file you selected is incorrect for the GW-2492M/GW-2493M module.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
@@ -250,6 +251,11 @@ namespace GW_249xM_Utility
 						ModbusInstanceCount = 0;
 					}
 
+					if (!int.TryParse(cSplit[3], out offset))
+					{
+						MessageBox.Show("CSV file error!!\nThe \"Retry\" is not integer number.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
+					}
 					// Retry is clamped to 0..2 and used directly as the combo index, so item n
 					// must mean n retries.
 					retry = int.Parse(cSplit[3], NumberStyles.Integer);
@@ -293,7 +299,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[count].FCShortName4 = "";
 
 						// 取得 Modbus 裝置 ID
-						if (!int.TryParse(cSplit[2], out offset))
+						if (!UInt16.TryParse(cSplit[2], out offset16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"ModbusSlaveID\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -341,7 +347,7 @@ namespace GW_249xM_Utility
 						cSplit = LineData.Split(Delimiter, StringSplitOptions.None);
 
 						// 取得對應的 Modbus 裝置 Index
-						if (!int.TryParse(cSplit[1], out offset))
+						if (!UInt16.TryParse(cSplit[1], out offset16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"NO\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -356,7 +362,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1] = new MBCommandInfo();
 
 						// 取得 Modbus 命令 Function Code
-						if (!int.TryParse(cSplit[3], out offset))
+						if (!UInt16.TryParse(cSplit[3], out offset16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"FC\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -367,7 +373,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].FCIndex = ModbusCommandCount;
 
 						// 取得 Modbus 命令 Start Address
-						if (!int.TryParse(cSplit[4], out offset))
+						if (!UInt16.TryParse(cSplit[4], out offset16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"StartAddr\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -376,7 +382,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].StartAddress = ModbusCommandCount;
 
 						// 取得 Modbus 命令 Length
-						if (!int.TryParse(cSplit[5], out offset))
+						if (!UInt16.TryParse(cSplit[5], out offset16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"Length\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -509,6 +515,11 @@ namespace GW_249xM_Utility
 						AllBACnetObjectCount++;
 
 						//***** 取得下一行 *****
+						// The file may end with the last object row.
+						if (i >= AllDataLines)
+						{
+							break;
+						}
 						LineData = data[i++];
 						cSplit = LineData.Split(Delimiter, StringSplitOptions.None);
 					}

@@ -112,6 +112,10 @@ namespace GW_249xM_Utility.Tests
                 Assert.Equal(new[] { "BO", "0", "Coil Output(0X)", "0", "Bool", "[0000]  (0x0000)" }, Row(bo, 0));
                 foreach (string type in new[] { "AO", "AV", "BI", "BV", "MI", "MO", "MV" })
                     Assert.Equal(1, Ui.Get<DataGridView>(main, "DataGridView_BACnet" + type).Rows.Count);
+
+                // A file may end with its last object row.
+                Import(main, Sample2493.Remove(Sample2493.LastIndexOf("#,,,,,,,,")));
+                Assert.Equal(new[] { "BO", "0", "Coil Output(0X)", "0", "Bool", "[0000]  (0x0000)" }, Row(bo, 0));
             }
         }
 
@@ -127,7 +131,7 @@ namespace GW_249xM_Utility.Tests
                 Assert.Equal("100", Text(main, "TBox_IP4"));
                 Assert.Equal(1, Ui.Get<DataGridView>(main, "DataGridView_ModbusDevices").Rows.Count);
 
-                foreach (string bad in new[] { Sample2493.Replace("*,0,9600,", "0,9600,"), Sample2493.Replace("*,2,3,1,", "*,x,3,1,") })
+                foreach (string bad in new[] { "", Sample2493.Replace("*,0,9600,", "0,9600,"), Sample2493.Replace("*,2,3,1,", "*,x,3,1,") })
                 {
                     path = TempFile("bad.csv", bad);
                     message = Ui.Run(Ui.Get<ToolStripMenuItem>(main, "importCSVFileToolStripMenuItem").PerformClick,
