@@ -913,7 +913,8 @@ namespace GW_249xM_Utility
 			NewMBAddress = int.Parse(TBox_NewMBStartAddress.Text, NumberStyles.Integer);
 
 			// 新增指定數量的物件
-			for (count = 0; count < NewObjectCount; count++)
+			// Like the CSV import, stops once MAX_BACNET_OBJECT_COUNT objects are stored.
+			for (count = 0; (count < NewObjectCount) && (AllBACnetObjectCount < MAX_BACNET_OBJECT_COUNT); count++)
 			{
 				string[] row = new string[] { null, null, null, null, null, null };
 				switch (CBox_NewObjectType.SelectedIndex)
@@ -1060,7 +1061,8 @@ namespace GW_249xM_Utility
 				// Combo indexes are 0-based, while the stored codes are 1-based to match the
 				// values the CSV import reads.
 				AllBACnetObject[AllBACnetObjectCount].ObjectType = CBox_NewObjectType.SelectedIndex + 1;
-				AllBACnetObject[AllBACnetObjectCount].ObjectIndex = AllBACnetDataGridViews[CBox_NewObjectType.SelectedIndex].Rows.Count - 1;
+				// The row just added stands before the entry row, at the index shown in row[1].
+				AllBACnetObject[AllBACnetObjectCount].ObjectIndex = AllBACnetDataGridViews[CBox_NewObjectType.SelectedIndex].Rows.Count - 2;
 				AllBACnetObject[AllBACnetObjectCount].MBRegType = CBox_NewMBRegister.SelectedIndex + 1;
 				AllBACnetObject[AllBACnetObjectCount].MBRegAddress = NewMBAddress;
 				AllBACnetObject[AllBACnetObjectCount].ValueFormat = CBox_NewObjectFormat.SelectedIndex + 1;

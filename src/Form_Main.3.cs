@@ -128,8 +128,8 @@ namespace GW_249xM_Utility
                 if (e.RowIndex >= (Dgv.Rows.Count - 1))  
                     return;
 
-                // Columns 0 to 3 of the clicked row are read with ToString(), so they must all
-                // hold values before the delete prompt can be built.
+                // Columns 0 to 3 of the clicked row go into the delete prompt; an empty cell
+                // shows as empty text.
                 if (MessageBox.Show(string.Format(
                     "You select the ..." 
                     + "\nObjectType = {0}"               
@@ -138,10 +138,10 @@ namespace GW_249xM_Utility
                     + "\nStart Address = {3}"
                     + "\nAfter the item is removed, the Object Index after that deleted object will be rearranged."
                     + "\nDo you want to delete the item?",
-                    Dgv.Rows[e.RowIndex].Cells[0].Value.ToString(),
-                    Dgv.Rows[e.RowIndex].Cells[1].Value.ToString(),
-                    Dgv.Rows[e.RowIndex].Cells[2].Value.ToString(),
-                    Dgv.Rows[e.RowIndex].Cells[3].Value.ToString()),
+                    Convert.ToString(Dgv.Rows[e.RowIndex].Cells[0].Value),
+                    Convert.ToString(Dgv.Rows[e.RowIndex].Cells[1].Value),
+                    Convert.ToString(Dgv.Rows[e.RowIndex].Cells[2].Value),
+                    Convert.ToString(Dgv.Rows[e.RowIndex].Cells[3].Value)),
                     "GW-249x Utility",
                     MessageBoxButtons.OKCancel,
                     MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Cancel)
@@ -379,7 +379,7 @@ namespace GW_249xM_Utility
             else
             {
                 Rectangle r = tabControl.GetTabRect(e.Index);
-                Size sz2 = TextRenderer.MeasureText(tempTabPage.Text, font);
+                Size sz2 = TextRenderer.MeasureText(tempTabPage.Text, font2);
                 int fontSize2 = (r.X + (r.Width - sz2.Width) / 2);
                 int fontSizeT = (r.Y + (r.Height - sz2.Height) / 2);
 
@@ -394,6 +394,8 @@ namespace GW_249xM_Utility
                 }
 
             }
+            font.Dispose();
+            font2.Dispose();
 
         }
 
@@ -454,18 +456,19 @@ namespace GW_249xM_Utility
                         AllBACnetObject[k] = new BACnetObjectInfo();
 
                     AllBACnetObject[k].ObjectType = BOType;  // 1: AI,  2:AO, 3:AV, 4: BI, ......
-                    // Columns 1 and 3 are read with ToString(), so a row with an empty index or
-                    // address cell makes this throw rather than show the message.
+                    // Column 1 is read with ToString(), so a row with an empty index cell makes
+                    // this throw. An empty address cell fails the check below and shows the message.
                     AllBACnetObject[k].ObjectIndex = int.Parse(AllBACnetDataGridViews[i].Rows[j].Cells[1].Value.ToString(), System.Globalization.NumberStyles.Integer);
                     
                     DataGridViewComboBoxCell Cell = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[2];
                     DataGridViewComboBoxCell Cell2 = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[4];
 
                     // Register type and value format are stored 1-based from the combo position. A
-                    // value not in the item list gives IndexOf -1, which is stored as 0.
-                    AllBACnetObject[k].MBRegType = Cell.Items.IndexOf(Cell.Value) + 1;
+                    // value not in the item list gives IndexOf -1, which is stored as 0, and so is
+                    // an empty cell, which IndexOf does not take.
+                    AllBACnetObject[k].MBRegType = (Cell.Value == null) ? 0 : Cell.Items.IndexOf(Cell.Value) + 1;
 
-                    if (int.TryParse(AllBACnetDataGridViews[i].Rows[j].Cells[3].Value.ToString(), out Temp) == false)
+                    if (int.TryParse(Convert.ToString(AllBACnetDataGridViews[i].Rows[j].Cells[3].Value), out Temp) == false)
                     {
                         MessageBox.Show(string.Format("MB. Address error!!\nThe \"MB. Address\" in the BACnet Object = \"{0}\", Obj. Index = {1} is not a correct integer value.\nPlease check again.",
                             AllBACnetDataGridViews[i].Rows[j].Cells[0].Value,
@@ -479,7 +482,7 @@ namespace GW_249xM_Utility
                     }
                     AllBACnetObject[k].MBRegAddress = int.Parse(AllBACnetDataGridViews[i].Rows[j].Cells[3].Value.ToString(), System.Globalization.NumberStyles.Integer);
 
-                    AllBACnetObject[k].ValueFormat = Cell2.Items.IndexOf(Cell2.Value) + 1;
+                    AllBACnetObject[k].ValueFormat = (Cell2.Value == null) ? 0 : Cell2.Items.IndexOf(Cell2.Value) + 1;
 
                     AllBACnetObjectCount++;
                     k++;

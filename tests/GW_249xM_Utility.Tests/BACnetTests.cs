@@ -50,6 +50,12 @@ namespace GW_249xM_Utility.Tests
                 string[] lines = CsvTests.Export(main, out message);
                 Assert.Equal(new[] { "*,2,0,3,100,4,1,,", "*,2,1,3,102,4,1,,", "*,2,2,3,104,4,1,,", "*,2,3,1,7,1,1,,", "*,2,4,1,8,1,1,,", "#,,,,,,,," },
                     lines.Skip(22));
+
+                // Creation stops at MAX_BACNET_OBJECT_COUNT objects in all; here one more fits.
+                main.AllBACnetObjectCount = Form_Main.MAX_BACNET_OBJECT_COUNT - 1;
+                Choose(main, "BI", "3", "Coil Output(0X)", "Bool", "0");
+                create.PerformClick();
+                Assert.Equal(2, Grid(main, "BI").Rows.Count);
             }
         }
 
@@ -91,6 +97,12 @@ namespace GW_249xM_Utility.Tests
                 row.Cells[3].Value = "4x";
                 ToolStripMenuItem export = Ui.Get<ToolStripMenuItem>(main, "exportCSVFileToolStripMenuItem");
                 Assert.StartsWith("MB. Address error!!", Ui.Run(export.PerformClick, Ui.Press("OK")).Single());
+
+                // An object whose format was chosen in the entry row, with no address yet.
+                row.Cells[3].Value = "41";
+                Ui.Type(av, 2, 4, "Bool");
+                Assert.Equal(4, av.Rows.Count);
+                Assert.StartsWith("MB. Address error!!", Ui.Run(export.PerformClick, Ui.Press("OK")).Single());
             }
         }
 
@@ -113,6 +125,13 @@ namespace GW_249xM_Utility.Tests
                 Assert.Equal(new object[] { 0, "0011", 1, "0012" }, new[] { mv.Rows[0].Cells[1].Value, mv.Rows[0].Cells[3].Value, mv.Rows[1].Cells[1].Value, mv.Rows[1].Cells[3].Value });
 
                 Assert.Empty(Ui.Run(() => Ui.Call(main, "DataGridView_BACnetAI_CellContentClick", new DataGridViewCellEventArgs(6, 2), mv)));
+                Assert.Equal(3, mv.Rows.Count);
+
+                // An object typed into the entry row with no register yet.
+                Ui.Get<TabControl>(main, "tabControl2").SelectedTab = (TabPage)mv.Parent;
+                Ui.Type(mv, 2, 3, "20");
+                question = Ui.Run(() => Ui.Call(main, "DataGridView_BACnetAI_CellContentClick", new DataGridViewCellEventArgs(6, 2), mv), Ui.Press("OK")).Single();
+                Assert.Contains("ObjectIndex=2\nModbus Register=\nStart Address = 20", question);
                 Assert.Equal(3, mv.Rows.Count);
             }
         }
