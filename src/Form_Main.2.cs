@@ -762,8 +762,9 @@ namespace GW_249xM_Utility
 			// Column 7 holds the delete icon.
 			if (e.ColumnIndex == 7)
 			{
-				// The last row is the entry row for a new device and cannot be deleted.
-				if (e.RowIndex >= (DataGridView_ModbusDevices.Rows.Count - 1))
+				// The last row is the entry row for a new device and cannot be deleted. A header
+				// click has RowIndex -1.
+				if ((e.RowIndex < 0) || (e.RowIndex >= (DataGridView_ModbusDevices.Rows.Count - 1)))
 				{
 					return;
 				}

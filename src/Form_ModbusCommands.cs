@@ -136,9 +136,9 @@ namespace GW_249xM_Utility
 
             DialogResult _Response = MessageBox.Show(
                 string.Format("You select the ...\nReg.Type = {0}\nStart Address = {1}\nLength = {2}\nDo you want to delete the item?",
-                DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegType"].Value.ToString(),
-                DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegStartAddr"].Value.ToString(),
-                DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegLength"].Value.ToString()),
+                Convert.ToString(DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegType"].Value),
+                Convert.ToString(DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegStartAddr"].Value),
+                Convert.ToString(DataGridView_ModbusCommands.Rows[e.RowIndex].Cells["Column_RegLength"].Value)),
                 "GW-249x Utility", MessageBoxButtons.OKCancel,MessageBoxIcon.Question);
 
             if (_Response == DialogResult.Cancel)
@@ -198,8 +198,12 @@ namespace GW_249xM_Utility
                 DialogResult = DialogResult.None;
                 return;
             }
+            // The device is filled in a new entry. A failed save puts the old one back, so that
+            // "Close without Saving" still leaves the device as it was.
+            Form_Main.MBDeviceInfo _SavedDevice = _Main.AllModbusDevices[_ModbusDeviceIndex];
             try
             {
+                _Main.AllModbusDevices[_ModbusDeviceIndex] = new Form_Main.MBDeviceInfo();
                 _Main.AllModbusDevices[_ModbusDeviceIndex].ModbusName = TBox_ModuleName.Text;
             
                 // NumberStyles.Integer allows a leading sign and surrounding spaces, so " -5 " is
@@ -214,36 +218,42 @@ namespace GW_249xM_Utility
                 _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands = new Form_Main.MBCommandInfo[DataGridView_ModbusCommands.Rows.Count-1];
 
                 // Walks a copy of the rows: under Mono the first read of a combo cell's Items can
-                // make the grid re-add its new row, which ends a walk over the live collection.
+                // make the grid re-add its new row, which ends a walk over the live collection. The
+                // new row it drops is no longer in the grid and is skipped like the new row.
                 foreach (DataGridViewRow Row_ModbusCommands in this.DataGridView_ModbusCommands.Rows.Cast<DataGridViewRow>().ToList())
                 {
-                    if (Row_ModbusCommands.IsNewRow)
+                    if (Row_ModbusCommands.IsNewRow || Row_ModbusCommands.DataGridView == null)
                         continue;
 
                     DataGridViewCell _Cell = Row_ModbusCommands.Cells[0];
+                    int _StartAddress, _Length;
                     if (_Cell.Value != null)
                     {
                         DataGridViewComboBoxCell _ComboCell = (DataGridViewComboBoxCell)_Cell;
                         object _SelectedObj = _ComboCell.Value;
-                        if (_ComboCell.Items.Contains(_SelectedObj))
+                        if (_ComboCell.Items.Contains(_SelectedObj)
+                            && int.TryParse(Convert.ToString(Row_ModbusCommands.Cells[1].Value), out _StartAddress)
+                            && int.TryParse(Convert.ToString(Row_ModbusCommands.Cells[2].Value), out _Length))
                         {
                             int _SelectIndex = _ComboCell.Items.IndexOf(_SelectedObj);
-                            // Commands are stored by grid row index, so array slot N mirrors row
-                            // N. A row skipped below leaves its slot null.
+                            // Commands are stored by grid row index, so array slot N mirrors row N.
                             _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index] = new Form_Main.MBCommandInfo();
                             // The combo items are listed as Coil, Input Status, Holding Register,
                             // Input Register. Item position + 1 therefore gives 1..4, matching the
                             // switch in the constructor. Reordering the items changes the stored
                             // codes.
                             _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index].FCIndex = _SelectIndex + 1;
-                            _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index].StartAddress = int.Parse(Row_ModbusCommands.Cells[1].Value.ToString(), System.Globalization.NumberStyles.Integer);
-                            _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index].Length = int.Parse(Row_ModbusCommands.Cells[2].Value.ToString(), System.Globalization.NumberStyles.Integer);
-                        }
-                        else
-                        {
-                            MessageBox.Show("The \"Register Type\" or \"Reg. Start Address\" or \"Reg. Length\" of the " + (Row_ModbusCommands.Index + 1).ToString() + " row is incorrect value." + "\nPlease check again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index].StartAddress = _StartAddress;
+                            _Main.AllModbusDevices[_ModbusDeviceIndex].MBCommands[Row_ModbusCommands.Index].Length = _Length;
+                            continue;
                         }
                     }
+                    // A row with no or an unknown register type, or a start or length that is not
+                    // a number, stops the save and keeps the dialog open.
+                    MessageBox.Show("The \"Register Type\" or \"Reg. Start Address\" or \"Reg. Length\" of the " + (Row_ModbusCommands.Index + 1).ToString() + " row is incorrect value." + "\nPlease check again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    _Main.AllModbusDevices[_ModbusDeviceIndex] = _SavedDevice;
+                    DialogResult = DialogResult.None;
+                    return;
                 }
 
                 // Counted only for a new device, and only after every field above was written
@@ -253,8 +263,9 @@ namespace GW_249xM_Utility
             } 
             catch (Exception ex)
             {
-                // Only a bad ID gets a message. Any other exception keeps the dialog open with no
-                // message, and fields written before it stay changed.
+                // Only a bad ID gets a message. The old device entry is put back, so fields written
+                // before the exception are not kept.
+                _Main.AllModbusDevices[_ModbusDeviceIndex] = _SavedDevice;
                 if(ex is FormatException)
                 {
                     MessageBox.Show("ModbusID error!!\nThe \"ModbusID\" is not a correct integer value.\nPlease check again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);

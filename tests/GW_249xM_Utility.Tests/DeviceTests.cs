@@ -132,6 +132,26 @@ namespace GW_249xM_Utility.Tests
                 Assert.Equal(new[] { "Pump", "3", "64" }, new[] { pump[0], pump[1], pump[5] });
                 Assert.Equal(1, main.ModbusTotalDeviceCount);
 
+                // A failed save, then "Close without Saving", leaves the device as it was.
+                messages = Ui.Run(() => Ui.Call(main, "DataGridView_ModbusDevices_CellClick", new DataGridViewCellEventArgs(0, 0)),
+                    dialog =>
+                    {
+                        Fill(dialog, "Changed", "x", null);
+                        AddCommand(dialog, "Coil Output(0X)", "1", "2").Cells[0].Value = null;
+                        Save(dialog);
+                    },
+                    Ui.Press("OK"),
+                    dialog =>
+                    {
+                        Ui.Get<TextBox>(dialog, "TBox_ModuleID").Text = "4";
+                        Save(dialog);
+                    },
+                    Ui.Press("OK"),
+                    dialog => Ui.Get<Button>(dialog, "BTN_Exit").PerformClick()).ToArray();
+                Assert.StartsWith("ModbusID error!!", messages[0]);
+                Assert.StartsWith("The \"Register Type\" or \"Reg. Start Address\" or \"Reg. Length\" of the 2 row", messages[1]);
+                Assert.Equal(pump, CsvTests.Row(Devices(main), 0));
+
                 Ui.Get<RadioButton>(main, "radioButton_2493").Checked = true;
                 messages = Ui.Run(() => Ui.Call(main, "DataGridView_ModbusDevices_CellClick", new DataGridViewCellEventArgs(0, 1)),
                     dialog =>
@@ -157,10 +177,14 @@ namespace GW_249xM_Utility.Tests
                 {
                     Ui.Call(dialog, "DataGridView_ModbusCommands_CellContentClick", new DataGridViewCellEventArgs(4, 0));
                     Assert.Equal(2, Commands(dialog).Rows.Count);
+                    Commands(dialog).Rows.Add("Coil Output(0X)");
+                    Ui.Call(dialog, "DataGridView_ModbusCommands_CellContentClick", new DataGridViewCellEventArgs(4, 1));
+                    Assert.Equal(2, Commands(dialog).Rows.Count);
                     Save(dialog);
-                }, Ui.Press("OK"));
+                }, Ui.Press("OK"), Ui.Press("OK"));
                 Assert.Equal("4", CsvTests.Row(Devices(main), 0)[6]);
 
+                Click(main, 7, -1);
                 Click(main, 7, 0, Ui.Press("Cancel"));
                 Assert.Equal(2, main.ModbusTotalDeviceCount);
                 Click(main, 7, 0, Ui.Press("OK"));
