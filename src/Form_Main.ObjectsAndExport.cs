@@ -1,11 +1,9 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
 using System.IO;
-using System.Threading;
 using System.Reflection;
 
 namespace GW_249xM_Utility

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Net.Sockets;
 
 namespace GW_249xM_Utility
 {

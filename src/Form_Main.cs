@@ -1,7 +1,5 @@
-using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Drawing;
-using System.IO.Ports;
 using GW_249xM_Utility.Properties;
 
 namespace GW_249xM_Utility

@@ -1,7 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
 using System.Drawing;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 
