@@ -180,10 +180,10 @@ namespace GW_249xM_Utility
                 if (Cell.Value == null)
                     return;
 
-                string DataForamt= Cell.Value.ToString();
+                string DataFormat= Cell.Value.ToString();
                     
                 MBAddr = int.Parse(Dgv.Rows[e.RowIndex].Cells[3].Value.ToString(), System.Globalization.NumberStyles.Integer);
-                FormatIndex = Cell.Items.IndexOf(DataForamt) + 1;
+                FormatIndex = Cell.Items.IndexOf(DataFormat) + 1;
 
                  i = FormatIndex;
                  // The format code is the selected text's 1-based position in the combo's item list
@@ -496,7 +496,7 @@ namespace GW_249xM_Utility
             TextBox[] IP = { TBox_IP1, TBox_IP2, TBox_IP3, TBox_IP4 };
             TextBox[] Mask = { TBox_Mask1, TBox_Mask2, TBox_Mask3, TBox_Mask4 };
             TextBox[] Gateway = { TBox_Gateway1, TBox_Gateway2, TBox_Gateway3, TBox_Gateway4 };
-            int ChekcInputValue = 0;
+            int CheckInputValue = 0;
             StringBuilder EthernetBuilder = new StringBuilder();
 
 
@@ -504,7 +504,7 @@ namespace GW_249xM_Utility
             // leaves EthernetStr empty.
             foreach (TextBox Box in IP)
             {
-                if (int.TryParse(Box.Text, out ChekcInputValue) == false)
+                if (int.TryParse(Box.Text, out CheckInputValue) == false)
                 {
                     MessageBox.Show(string.Format("The text({0}) in IP field is not a correct integer value.\nPlease check again.", Box.Text),
                                     "GW-249xM Utility",
@@ -512,8 +512,8 @@ namespace GW_249xM_Utility
                                     MessageBoxIcon.Error);
                     return false;
                 }
-                ChekcInputValue = int.Parse(Box.Text);
-                if ((ChekcInputValue < 0) || (ChekcInputValue > 255))
+                CheckInputValue = int.Parse(Box.Text);
+                if ((CheckInputValue < 0) || (CheckInputValue > 255))
                 {
                     MessageBox.Show(string.Format("The value({0}) in IP field is not a correct value.\nPlease check again.", Box.Text),
                                     "GW-249xM Utility",
@@ -525,7 +525,7 @@ namespace GW_249xM_Utility
 
             foreach (TextBox Box in Mask)
             {
-                if (int.TryParse(Box.Text, out ChekcInputValue) == false)
+                if (int.TryParse(Box.Text, out CheckInputValue) == false)
                 {
                     MessageBox.Show(string.Format("The text({0}) in Mask field is not a correct integer value.\nPlease check again.",Box.Text),
                                     "GW-249xM Utility",
@@ -533,8 +533,8 @@ namespace GW_249xM_Utility
                                     MessageBoxIcon.Error);
                     return false;
                 }
-                ChekcInputValue = int.Parse(Box.Text);
-                if ((ChekcInputValue < 0) || (ChekcInputValue > 255))
+                CheckInputValue = int.Parse(Box.Text);
+                if ((CheckInputValue < 0) || (CheckInputValue > 255))
                 {
                     MessageBox.Show(string.Format("The value({0}) in Mask field is not a correct value.\nPlease check again.", Box.Text),
                                     "GW-249xM Utility",
@@ -546,7 +546,7 @@ namespace GW_249xM_Utility
 
             foreach (TextBox Box in Gateway)
             {
-                if (int.TryParse(Box.Text, out ChekcInputValue) == false)
+                if (int.TryParse(Box.Text, out CheckInputValue) == false)
                 {
                     MessageBox.Show(string.Format("The text({0}) in Gateway field is not a correct integer value.\nPlease check again.", Box.Text),
                                     "GW-249xM Utility",
@@ -554,8 +554,8 @@ namespace GW_249xM_Utility
                                     MessageBoxIcon.Error);
                     return false;
                 }
-                ChekcInputValue = int.Parse(Box.Text);
-                if ((ChekcInputValue < 0) || (ChekcInputValue > 255))
+                CheckInputValue = int.Parse(Box.Text);
+                if ((CheckInputValue < 0) || (CheckInputValue > 255))
                 {
                     MessageBox.Show(string.Format("The value({0}) in Gateway field is not a correct value.\nPlease check again.", Box.Text),
                                     "GW-249xM Utility",
@@ -624,7 +624,7 @@ namespace GW_249xM_Utility
                 return;
             }
 
-            // Save BACnet Ojbect from Datagridview to class
+            // Save BACnet Object from Datagridview to class
             if(__SaveBACnetObjectToClass() == false)
                 return;
 

@@ -320,7 +320,7 @@ namespace GW_249xM_Utility
             int _StartAddress;
             int _Length;
             int _EndAddress;
-            DataGridViewCellStyle _CellSytle = new DataGridViewCellStyle();
+            DataGridViewCellStyle _CellStyle = new DataGridViewCellStyle();
 
             // Header changes arrive with row index -1 and are ignored.
             if (e.RowIndex < 0)
@@ -346,9 +346,9 @@ namespace GW_249xM_Utility
                 // cell is left unchanged until the length is fixed.
                 if (_Length > 64)
                 {
-                    _CellSytle.BackColor = Color.Red;
-                    _CellSytle.ForeColor = Color.White;
-                    myDataGridView.Rows[e.RowIndex].Cells[2].Style = _CellSytle;
+                    _CellStyle.BackColor = Color.Red;
+                    _CellStyle.ForeColor = Color.White;
+                    myDataGridView.Rows[e.RowIndex].Cells[2].Style = _CellStyle;
 
                     MessageBox.Show(string.Format("The \"Length\" field is larger than 64. Let it smaller in one command.\nPlease check it again."), "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -356,9 +356,9 @@ namespace GW_249xM_Utility
                 else
                 {
                     // Resets the colour so a length corrected after a red mark looks normal again.
-                    _CellSytle.BackColor = Color.LightGray;
-                    _CellSytle.ForeColor = Color.Black;
-                    myDataGridView.Rows[e.RowIndex].Cells[2].Style = _CellSytle;
+                    _CellStyle.BackColor = Color.LightGray;
+                    _CellStyle.ForeColor = Color.Black;
+                    myDataGridView.Rows[e.RowIndex].Cells[2].Style = _CellStyle;
                 }
 
                 _StartAddress = int.Parse(myDataGridView.Rows[e.RowIndex].Cells[1].Value.ToString(), System.Globalization.NumberStyles.Integer);
