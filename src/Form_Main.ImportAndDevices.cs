@@ -18,8 +18,8 @@ namespace GW_249xM_Utility
 		{
 			int i;
 			int count;
-			int offset;
-			UInt16 offset16;
+			int parsed;
+			UInt16 parsed16;
 			string[] Delimiter = new string[1];
 			Delimiter[0] = ",";
 			string[] data = null;
@@ -73,9 +73,9 @@ namespace GW_249xM_Utility
 				if (LineData.Contains("#,IP,Mask,Gateway"))
 				{
 					string[] cSplit = null;
-					string[] xSplit = null;
-					string[] ySplit = null;
-					string[] zSplit = null;
+					string[] IPSplit = null;
+					string[] MaskSplit = null;
+					string[] GatewaySplit = null;
 
 					// 取得下一行
 					LineData = data[i++];
@@ -89,23 +89,23 @@ namespace GW_249xM_Utility
 					cSplit = LineData.Split(Delimiter, StringSplitOptions.None);
 					// Each value is split on "." into four parts, one per text box, so every
 					// address needs exactly four dotted parts.
-					xSplit = cSplit[1].Split('.');
-					TBox_IP1.Text = xSplit[0];
-					TBox_IP2.Text = xSplit[1];
-					TBox_IP3.Text = xSplit[2];
-					TBox_IP4.Text = xSplit[3];
+					IPSplit = cSplit[1].Split('.');
+					TBox_IP1.Text = IPSplit[0];
+					TBox_IP2.Text = IPSplit[1];
+					TBox_IP3.Text = IPSplit[2];
+					TBox_IP4.Text = IPSplit[3];
 
-					ySplit = cSplit[2].Split('.');
-					TBox_Mask1.Text = ySplit[0];
-					TBox_Mask2.Text = ySplit[1];
-					TBox_Mask3.Text = ySplit[2];
-					TBox_Mask4.Text = ySplit[3];
+					MaskSplit = cSplit[2].Split('.');
+					TBox_Mask1.Text = MaskSplit[0];
+					TBox_Mask2.Text = MaskSplit[1];
+					TBox_Mask3.Text = MaskSplit[2];
+					TBox_Mask4.Text = MaskSplit[3];
 
-					zSplit = cSplit[3].Split('.');
-					TBox_Gateway1.Text = zSplit[0];
-					TBox_Gateway2.Text = zSplit[1];
-					TBox_Gateway3.Text = zSplit[2];
-					TBox_Gateway4.Text = zSplit[3];
+					GatewaySplit = cSplit[3].Split('.');
+					TBox_Gateway1.Text = GatewaySplit[0];
+					TBox_Gateway2.Text = GatewaySplit[1];
+					TBox_Gateway3.Text = GatewaySplit[2];
+					TBox_Gateway4.Text = GatewaySplit[3];
 
 				}
 				//***** 通訊埠任務設定 *****
@@ -217,9 +217,9 @@ namespace GW_249xM_Utility
 						return;
 					}
 					cSplit = LineData.Split(Delimiter, StringSplitOptions.None);
-					// TryParse only validates here, and offset is a scratch output. The value is
+					// TryParse only validates here, and parsed is a scratch output. The value is
 					// then parsed again with int.Parse.
-					if (!int.TryParse(cSplit[1], out offset))
+					if (!int.TryParse(cSplit[1], out parsed))
 					{
 						MessageBox.Show("CSV file error!!\nThe \"DevTotal\"(Total Modbus Devices) is not integer number.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
@@ -236,7 +236,7 @@ namespace GW_249xM_Utility
 						ModbusTotalDeviceCount = 0;
 					}
 
-					if (!int.TryParse(cSplit[2], out offset))
+					if (!int.TryParse(cSplit[2], out parsed))
 					{
 						MessageBox.Show("CSV file error!!\nThe \"InstTotal\"(Total Instances of Modbus command) is not integer number.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
@@ -251,7 +251,7 @@ namespace GW_249xM_Utility
 						ModbusInstanceCount = 0;
 					}
 
-					if (!int.TryParse(cSplit[3], out offset))
+					if (!int.TryParse(cSplit[3], out parsed))
 					{
 						MessageBox.Show("CSV file error!!\nThe \"Retry\" is not integer number.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return;
@@ -299,7 +299,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[count].FCShortName4 = "";
 
 						// 取得 Modbus 裝置 ID
-						if (!UInt16.TryParse(cSplit[2], out offset16))
+						if (!UInt16.TryParse(cSplit[2], out parsed16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"ModbusSlaveID\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -347,7 +347,7 @@ namespace GW_249xM_Utility
 						cSplit = LineData.Split(Delimiter, StringSplitOptions.None);
 
 						// 取得對應的 Modbus 裝置 Index
-						if (!UInt16.TryParse(cSplit[1], out offset16))
+						if (!UInt16.TryParse(cSplit[1], out parsed16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"NO\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -362,7 +362,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1] = new MBCommandInfo();
 
 						// 取得 Modbus 命令 Function Code
-						if (!UInt16.TryParse(cSplit[3], out offset16))
+						if (!UInt16.TryParse(cSplit[3], out parsed16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"FC\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -373,7 +373,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].FCIndex = ModbusCommandCount;
 
 						// 取得 Modbus 命令 Start Address
-						if (!UInt16.TryParse(cSplit[4], out offset16))
+						if (!UInt16.TryParse(cSplit[4], out parsed16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"StartAddr\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -382,7 +382,7 @@ namespace GW_249xM_Utility
 						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].StartAddress = ModbusCommandCount;
 
 						// 取得 Modbus 命令 Length
-						if (!UInt16.TryParse(cSplit[5], out offset16))
+						if (!UInt16.TryParse(cSplit[5], out parsed16))
 						{
 							MessageBox.Show("CSV file error!!\nThe \"Length\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
@@ -769,21 +769,21 @@ namespace GW_249xM_Utility
 					return;
 				}
 
-				string TitleString;
+				string MessageString;
 				if (radioButton_2492.Checked)
 				{
-					TitleString = string.Format("You select the ...\nName = {0}\nModbus ID = {1}\nDo you want to delete the item?",
+					MessageString = string.Format("You select the ...\nName = {0}\nModbus ID = {1}\nDo you want to delete the item?",
 						DataGridView_ModbusDevices.Rows[e.RowIndex].Cells["Column_Name"].Value.ToString(),
 						DataGridView_ModbusDevices.Rows[e.RowIndex].Cells["Column_ModbusID"].Value.ToString());
 				}
 				else
 				{
-					TitleString = string.Format("You select the ...\nName = {0}\nModbus ID = {1}\nModbus IP = {2}\nDo you want to delete the item?",
+					MessageString = string.Format("You select the ...\nName = {0}\nModbus ID = {1}\nModbus IP = {2}\nDo you want to delete the item?",
 						DataGridView_ModbusDevices.Rows[e.RowIndex].Cells["Column_Name"].Value.ToString(),
 						DataGridView_ModbusDevices.Rows[e.RowIndex].Cells["Column_ModbusID"].Value.ToString(),
 						DataGridView_ModbusDevices.Rows[e.RowIndex].Cells["Column_ModbusIP"].Value.ToString());
 				}
-				if (MessageBox.Show(TitleString, "GW-249x Utility", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
+				if (MessageBox.Show(MessageString, "GW-249x Utility", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
 				{
 					return;
 				}
@@ -885,17 +885,17 @@ namespace GW_249xM_Utility
 			int NewObjectCount;
 			int AddressStep = 1;
 			int NewMBAddress;
-			int offset;
+			int parsed;
 
 			// 檢查新物件數量是否為整數
-			if (!int.TryParse(TBox_NewObjectCount.Text, out offset))
+			if (!int.TryParse(TBox_NewObjectCount.Text, out parsed))
 			{
 				MessageBox.Show("Input Error!!\nThe \"New Object Count\" contains non-integer value.\nPlease check the data.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
 			}
 
 			// 檢查 Modbus 起始 Address 是否為整數
-			if (!int.TryParse(TBox_NewMBStartAddress.Text, out offset))
+			if (!int.TryParse(TBox_NewMBStartAddress.Text, out parsed))
 			{
 				MessageBox.Show("Input Error!!\nThe \"MB. Start Address\" contains non-integer value.\nPlease check the data.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;

@@ -337,7 +337,7 @@ namespace GW_249xM_Utility
         private void tabControl2_DrawItem(object sender, DrawItemEventArgs e)
         {
             TabControl tabControl = (TabControl)sender;
-            TabPage tempTabPage = tabControl.TabPages[e.Index];
+            TabPage tabPage = tabControl.TabPages[e.Index];
 
             Color color;
             Color fontcolor;
@@ -361,9 +361,9 @@ namespace GW_249xM_Utility
             {
 
                 Rectangle r = tabControl.GetTabRect(e.Index);
-                Size sz2 = TextRenderer.MeasureText(tempTabPage.Text, font);
-                int fontSize2 = (r.X + (r.Width - sz2.Width) / 2);
-                int fontSizeT = (r.Y + (r.Height - sz2.Height) / 2);
+                Size textSize = TextRenderer.MeasureText(tabPage.Text, font);
+                int textX = (r.X + (r.Width - textSize.Width) / 2);
+                int textY = (r.Y + (r.Height - textSize.Height) / 2);
 
                 using (Brush br = new SolidBrush(color))
                 {
@@ -371,15 +371,15 @@ namespace GW_249xM_Utility
                 }
                 using (Brush br = new SolidBrush(fontcolor))
                 {
-                    e.Graphics.DrawString(tempTabPage.Text, font, br, fontSize2, fontSizeT);
+                    e.Graphics.DrawString(tabPage.Text, font, br, textX, textY);
                 }
             }
             else
             {
                 Rectangle r = tabControl.GetTabRect(e.Index);
-                Size sz2 = TextRenderer.MeasureText(tempTabPage.Text, font2);
-                int fontSize2 = (r.X + (r.Width - sz2.Width) / 2);
-                int fontSizeT = (r.Y + (r.Height - sz2.Height) / 2);
+                Size textSize = TextRenderer.MeasureText(tabPage.Text, font2);
+                int textX = (r.X + (r.Width - textSize.Width) / 2);
+                int textY = (r.Y + (r.Height - textSize.Height) / 2);
 
 
                 using (Brush br = new SolidBrush(color2))
@@ -388,7 +388,7 @@ namespace GW_249xM_Utility
                 }
                 using (Brush br = new SolidBrush(fontcolor2))
                 {
-                    e.Graphics.DrawString(tempTabPage.Text, font2, br, fontSize2, fontSizeT);
+                    e.Graphics.DrawString(tabPage.Text, font2, br, textX, textY);
                 }
 
             }
@@ -458,13 +458,13 @@ namespace GW_249xM_Utility
                     // this throw. An empty address cell fails the check below and shows the message.
                     AllBACnetObject[k].ObjectIndex = int.Parse(AllBACnetDataGridViews[i].Rows[j].Cells[1].Value.ToString(), System.Globalization.NumberStyles.Integer);
                     
-                    DataGridViewComboBoxCell Cell = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[2];
-                    DataGridViewComboBoxCell Cell2 = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[4];
+                    DataGridViewComboBoxCell RegTypeCell = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[2];
+                    DataGridViewComboBoxCell FormatCell = (DataGridViewComboBoxCell)AllBACnetDataGridViews[i].Rows[j].Cells[4];
 
                     // Register type and value format are stored 1-based from the combo position. A
                     // value not in the item list gives IndexOf -1, which is stored as 0, and so is
                     // an empty cell, which IndexOf does not take.
-                    AllBACnetObject[k].MBRegType = (Cell.Value == null) ? 0 : Cell.Items.IndexOf(Cell.Value) + 1;
+                    AllBACnetObject[k].MBRegType = (RegTypeCell.Value == null) ? 0 : RegTypeCell.Items.IndexOf(RegTypeCell.Value) + 1;
 
                     if (int.TryParse(Convert.ToString(AllBACnetDataGridViews[i].Rows[j].Cells[3].Value), out Temp) == false)
                     {
@@ -480,7 +480,7 @@ namespace GW_249xM_Utility
                     }
                     AllBACnetObject[k].MBRegAddress = int.Parse(AllBACnetDataGridViews[i].Rows[j].Cells[3].Value.ToString(), System.Globalization.NumberStyles.Integer);
 
-                    AllBACnetObject[k].ValueFormat = (Cell2.Value == null) ? 0 : Cell2.Items.IndexOf(Cell2.Value) + 1;
+                    AllBACnetObject[k].ValueFormat = (FormatCell.Value == null) ? 0 : FormatCell.Items.IndexOf(FormatCell.Value) + 1;
 
                     AllBACnetObjectCount++;
                     k++;
@@ -593,19 +593,19 @@ namespace GW_249xM_Utility
         {
             int i;
             int BACnetID = 0;
-            int JJ = 0;
-            string ErrorString; 
-            string EthernetCSV = "";
+            int j = 0;
+            string MessageString; 
+            string CsvLine = "";
 
             // Check Ethernet
-            if (__GetEthernetCSVString(out EthernetCSV) == false) 
+            if (__GetEthernetCSVString(out CsvLine) == false) 
                 return;
          
             // Check BACnetID
             if (int.TryParse(TBox_BACnetID.Text, out BACnetID) == false)
             {
-                 ErrorString = string.Format("The BACnet ID({0}) is not a correct integer value.\nPlease check again.", TBox_BACnetID.Text);
-                    MessageBox.Show(ErrorString,
+                 MessageString = string.Format("The BACnet ID({0}) is not a correct integer value.\nPlease check again.", TBox_BACnetID.Text);
+                    MessageBox.Show(MessageString,
                                     "GW-249xM Utility",
                                     MessageBoxButtons.OK,
                                     MessageBoxIcon.Error);
@@ -616,8 +616,8 @@ namespace GW_249xM_Utility
             // is excluded.
             if ((BACnetID < 0) || (BACnetID > 4194302))
             {
-                ErrorString = string.Format("The BACnet ID({0}) is not between the valid range from 0 to 4194302.\nPlease check again.", TBox_BACnetID.Text);
-                MessageBox.Show(ErrorString,
+                MessageString = string.Format("The BACnet ID({0}) is not between the valid range from 0 to 4194302.\nPlease check again.", TBox_BACnetID.Text);
+                MessageBox.Show(MessageString,
                                 "GW-249xM Utility",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
@@ -648,34 +648,34 @@ namespace GW_249xM_Utility
             {
                 // The model code 2492 or 2493 comes from the radio button. The BACnet ID is
                 // written as typed text.
-                EthernetCSV = string.Format("*,2492,{0},{1},,", CSV_VERSION.ToString(), TBox_BACnetID.Text);
+                CsvLine = string.Format("*,2492,{0},{1},,", CSV_VERSION.ToString(), TBox_BACnetID.Text);
             }
             else
             {
-                EthernetCSV = string.Format("*,2493,{0},{1},,", CSV_VERSION.ToString(), TBox_BACnetID.Text);
+                CsvLine = string.Format("*,2493,{0},{1},,", CSV_VERSION.ToString(), TBox_BACnetID.Text);
             }
 
-            myFile.WriteLine(EthernetCSV);
+            myFile.WriteLine(CsvLine);
 
             myFile.WriteLine("#,Ethernet,,,");
             myFile.WriteLine("#,IP,Mask,Gateway,,,");
 
-            // Rebuilds the Ethernet line, because EthernetCSV now holds the config row. The return
+            // Rebuilds the Ethernet line, because CsvLine now holds the config row. The return
             // value can be ignored because the same fields passed validation at the start.
-            __GetEthernetCSVString(out EthernetCSV);
-            myFile.WriteLine(EthernetCSV);
+            __GetEthernetCSVString(out CsvLine);
+            myFile.WriteLine(CsvLine);
 
             myFile.WriteLine("#,,,,,,,,");
             myFile.WriteLine("#,SerialPort,,,,,,,");
             myFile.WriteLine("#,PortNO,BaudRate,DataBit,Parity,StopBit,,,");
             // The port number is always 0. The serial settings are written as the combo boxes'
             // display text.
-            EthernetCSV = string.Format("*,0,{0},{1},{2},{3},,,",
+            CsvLine = string.Format("*,0,{0},{1},{2},{3},,,",
                                         CBox_BaudRate.Text,
                                         CBox_DataBit.Text,
                                         CBox_Parity.Text,
                                         CBox_StopBit.Text);
-            myFile.WriteLine(EthernetCSV);
+            myFile.WriteLine(CsvLine);
 
             myFile.WriteLine("#,,,,,,,,");
             int TotalCommands4Csv  = 0;
@@ -690,13 +690,13 @@ namespace GW_249xM_Utility
             }
             // Retry is written as the combo's SelectedIndex, not its text. Timeout and interval
             // are written as raw text.
-            EthernetCSV = string.Format("*,{0},{1},{2},{3},{4},,,",
+            CsvLine = string.Format("*,{0},{1},{2},{3},{4},,,",
                                            ModbusTotalDeviceCount,  
                                            TotalCommands4Csv,
                                            CBox_ModbusRetry.SelectedIndex, 
                                            TBox_ModbusTimeout.Text, 
                                            TBox_PollingInterval.Text);
-            myFile.WriteLine(EthernetCSV);
+            myFile.WriteLine(CsvLine);
 
             myFile.WriteLine("#,,,,,,,,");
             myFile.WriteLine("#,ModbusDevice,,,,,,");                            
@@ -727,16 +727,16 @@ namespace GW_249xM_Utility
             myFile.WriteLine("#,No,ID,FC,StartAddr,Length,,,,");
             for (i = 0; i < ModbusTotalDeviceCount; i++)
             {
-                for (JJ = 0; JJ < AllModbusDevices[i].TotalCommands; JJ++)
+                for (j = 0; j < AllModbusDevices[i].TotalCommands; j++)
                 {
 
                     // The No column is the device's zero-based position in AllModbusDevices, not
                     // its Modbus ID. It ties each command to the device rows written above.
                     string str1 = i.ToString();
                     string str2 = AllModbusDevices[i].ModbusID.ToString();
-                    string str3 = AllModbusDevices[i].MBCommands[JJ].FCIndex.ToString();
-                    string str4 = AllModbusDevices[i].MBCommands[JJ].StartAddress.ToString();
-                    string str5 = AllModbusDevices[i].MBCommands[JJ].Length.ToString();
+                    string str3 = AllModbusDevices[i].MBCommands[j].FCIndex.ToString();
+                    string str4 = AllModbusDevices[i].MBCommands[j].StartAddress.ToString();
+                    string str5 = AllModbusDevices[i].MBCommands[j].Length.ToString();
 
                     myFile.WriteLine("*,{0},{1},{2},{3},{4},,,", str1, str2, str3,str4,str5);
                 }
@@ -762,14 +762,14 @@ namespace GW_249xM_Utility
 
             if (radioButton_2492.Checked)
             {
-                ErrorString = string.Format("The GW-2492M configuration file was exported successfully.", TBox_BACnetID.Text);
+                MessageString = string.Format("The GW-2492M configuration file was exported successfully.", TBox_BACnetID.Text);
             }
             else
             {
-                ErrorString = string.Format("The GW-2493M configuration file was exported successfully.", TBox_BACnetID.Text);
+                MessageString = string.Format("The GW-2493M configuration file was exported successfully.", TBox_BACnetID.Text);
             }
 
-            MessageBox.Show(ErrorString,
+            MessageBox.Show(MessageString,
                             "GW-249xM Utility",
                             MessageBoxButtons.OK,
                             MessageBoxIcon.Information);

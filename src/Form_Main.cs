@@ -266,7 +266,7 @@ namespace GW_249xM_Utility
 
             // One style object is assigned to all ten grids, and its font and alignment are
             // reassigned before each use.
-            DataGridViewCellStyle buttonStyle = new DataGridViewCellStyle(DataGridView_ModbusDevices.DefaultCellStyle);
+            DataGridViewCellStyle cellStyle = new DataGridViewCellStyle(DataGridView_ModbusDevices.DefaultCellStyle);
             Font f = new Font("Calibri", 11f, FontStyle.Bold);
 
             // The order of the grids is AI, AO, AV, BI, BO, BV, MI, MO, MV.
@@ -293,9 +293,9 @@ namespace GW_249xM_Utility
                 AllBACnetDataGridViews[i].ColumnHeadersDefaultCellStyle.BackColor = Color.LightGoldenrodYellow;
                 AllBACnetDataGridViews[i].RowHeadersDefaultCellStyle.BackColor = Color.LightGoldenrodYellow;
 
-                buttonStyle.Font = f;
-                buttonStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-                AllBACnetDataGridViews[i].DefaultCellStyle = buttonStyle;
+                cellStyle.Font = f;
+                cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                AllBACnetDataGridViews[i].DefaultCellStyle = cellStyle;
 
                 // Only row 0 gets the delete icon here. With an empty grid, row 0 is the new-row
                 // placeholder, which exists only while user row adding is enabled, so this line
@@ -320,9 +320,9 @@ namespace GW_249xM_Utility
             DataGridView_ModbusDevices.ColumnHeadersDefaultCellStyle.ForeColor = Color.Black;
             DataGridView_ModbusDevices.ColumnHeadersDefaultCellStyle.BackColor = Color.DarkGray;
             DataGridView_ModbusDevices.RowHeadersDefaultCellStyle.BackColor = Color.DarkGray;
-            buttonStyle.Font = f;
-            buttonStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
-            DataGridView_ModbusDevices.DefaultCellStyle = buttonStyle;
+            cellStyle.Font = f;
+            cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+            DataGridView_ModbusDevices.DefaultCellStyle = cellStyle;
             // Row 0 must exist here too, or this throws. Only that row gets the icon at start-up.
             DataGridView_ModbusDevices.Rows[0].Cells[7].Value = Resources.delete;
         }
