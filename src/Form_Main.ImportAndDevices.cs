@@ -26,7 +26,6 @@ namespace GW_249xM_Utility
 			int AllDataLines = 0;
 
 			int ModbusDeviceIndex = 0;
-			int ModbusCommandCount = 0;
 			int ModbusInstanceCount = 0;
 			int retry = 0;
 
@@ -367,10 +366,7 @@ namespace GW_249xM_Utility
 							MessageBox.Show("CSV file error!!\nThe \"FC\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
-						// ModbusCommandCount is reused here as a scratch value for the function
-						// code, start address and length. It counts nothing.
-						ModbusCommandCount = UInt16.Parse(cSplit[3], NumberStyles.Integer);
-						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].FCIndex = ModbusCommandCount;
+						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].FCIndex = UInt16.Parse(cSplit[3], NumberStyles.Integer);
 
 						// 取得 Modbus 命令 Start Address
 						if (!UInt16.TryParse(cSplit[4], out parsed16))
@@ -378,8 +374,7 @@ namespace GW_249xM_Utility
 							MessageBox.Show("CSV file error!!\nThe \"StartAddr\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
-						ModbusCommandCount = UInt16.Parse(cSplit[4], NumberStyles.Integer);
-						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].StartAddress = ModbusCommandCount;
+						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].StartAddress = UInt16.Parse(cSplit[4], NumberStyles.Integer);
 
 						// 取得 Modbus 命令 Length
 						if (!UInt16.TryParse(cSplit[5], out parsed16))
@@ -387,8 +382,7 @@ namespace GW_249xM_Utility
 							MessageBox.Show("CSV file error!!\nThe \"Length\" is not integral.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 							return;
 						}
-						ModbusCommandCount = UInt16.Parse(cSplit[5], NumberStyles.Integer);
-						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].Length = ModbusCommandCount;
+						AllModbusDevices[ModbusDeviceIndex].MBCommands[AllModbusDevices[ModbusDeviceIndex].TotalCommands - 1].Length = UInt16.Parse(cSplit[5], NumberStyles.Integer);
 
 						// 取得 Function Code 的摘要 FC1, FC2, FC3, FC4
 						if (cSplit[3] == "1")

@@ -157,7 +157,7 @@ namespace GW_249xM_Utility
         private void DataGridView_BACnetAI_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView Dgv = (DataGridView)sender;
-            int FormatIndex, MBAddr, i;
+            int FormatIndex, MBAddr;
            DataGridViewComboBoxCell Cell; 
             
             if (e.RowIndex < 0)  // value changed at header
@@ -185,12 +185,11 @@ namespace GW_249xM_Utility
                 MBAddr = int.Parse(Dgv.Rows[e.RowIndex].Cells[3].Value.ToString(), System.Globalization.NumberStyles.Integer);
                 FormatIndex = Cell.Items.IndexOf(DataFormat) + 1;
 
-                 i = FormatIndex;
                  // The format code is the selected text's 1-based position in the combo's item list
                  // (1 Bool ... 6 Float, as in the CSV file). Formats 4, 5 and 6 occupy two
                  // registers, MBAddr and MBAddr + 1, and the other formats one. Example: address
                  // 40 with format 4 shows "[0040:0041]  (0x0028:0x0029)".
-                 switch (i)
+                 switch (FormatIndex)
                  {
                      case 0:
                          Dgv.Rows[e.RowIndex].Cells[5].Value = string.Format("[{0:D4}]  (0x{0:X4})", MBAddr );
@@ -732,13 +731,10 @@ namespace GW_249xM_Utility
 
                     // The No column is the device's zero-based position in AllModbusDevices, not
                     // its Modbus ID. It ties each command to the device rows written above.
-                    string str1 = i.ToString();
-                    string str2 = AllModbusDevices[i].ModbusID.ToString();
-                    string str3 = AllModbusDevices[i].MBCommands[j].FCIndex.ToString();
-                    string str4 = AllModbusDevices[i].MBCommands[j].StartAddress.ToString();
-                    string str5 = AllModbusDevices[i].MBCommands[j].Length.ToString();
-
-                    myFile.WriteLine("*,{0},{1},{2},{3},{4},,,", str1, str2, str3,str4,str5);
+                    myFile.WriteLine("*,{0},{1},{2},{3},{4},,,", i, AllModbusDevices[i].ModbusID,
+                                     AllModbusDevices[i].MBCommands[j].FCIndex,
+                                     AllModbusDevices[i].MBCommands[j].StartAddress,
+                                     AllModbusDevices[i].MBCommands[j].Length);
                 }
             }
 
@@ -748,12 +744,11 @@ namespace GW_249xM_Utility
 
             for (i = 0; i < AllBACnetObjectCount; i++)
             {
-                string str1 = AllBACnetObject[i].ObjectType.ToString();
-                string str2 = AllBACnetObject[i].ObjectIndex.ToString();
-                string str3 = AllBACnetObject[i].MBRegType.ToString();
-                string str4 = AllBACnetObject[i].MBRegAddress.ToString();
-                string str5 = AllBACnetObject[i].ValueFormat.ToString();
-                myFile.WriteLine("*,{0},{1},{2},{3},{4},1,,", str1, str2, str3, str4, str5);
+                myFile.WriteLine("*,{0},{1},{2},{3},{4},1,,", AllBACnetObject[i].ObjectType,
+                                 AllBACnetObject[i].ObjectIndex,
+                                 AllBACnetObject[i].MBRegType,
+                                 AllBACnetObject[i].MBRegAddress,
+                                 AllBACnetObject[i].ValueFormat);
             }
 
 
@@ -762,11 +757,11 @@ namespace GW_249xM_Utility
 
             if (radioButton_2492.Checked)
             {
-                MessageString = string.Format("The GW-2492M configuration file was exported successfully.", TBox_BACnetID.Text);
+                MessageString = "The GW-2492M configuration file was exported successfully.";
             }
             else
             {
-                MessageString = string.Format("The GW-2493M configuration file was exported successfully.", TBox_BACnetID.Text);
+                MessageString = "The GW-2493M configuration file was exported successfully.";
             }
 
             MessageBox.Show(MessageString,

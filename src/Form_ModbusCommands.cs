@@ -28,7 +28,6 @@ namespace GW_249xM_Utility
             int _RegisterStart;
             int _RegisterLength;
             int _RegisterEnd;
-            string _Temp;
 
             InitializeComponent();
             _Main = _FromMain;
@@ -91,8 +90,7 @@ namespace GW_249xM_Utility
                     _RegisterEnd = _RegisterStart + _RegisterLength - 1;
                     // Example: start 100, length 10 gives end 109, shown as "0100:0109
                     // (0x0064:0x006D)".
-                    _Temp = string.Format("{0:D4}:{1:D4}  (0x{0:X4}:0x{1:X4})", _RegisterStart, _RegisterEnd); ;
-                    MBCommandValues[3] = _Temp;
+                    MBCommandValues[3] = string.Format("{0:D4}:{1:D4}  (0x{0:X4}:0x{1:X4})", _RegisterStart, _RegisterEnd);
                 }
                 catch
                 {
@@ -207,7 +205,7 @@ namespace GW_249xM_Utility
             
                 // NumberStyles.Integer allows a leading sign and surrounding spaces, so " -5 " is
                 // accepted.
-                _Main.AllModbusDevices[_ModbusDeviceIndex].ModbusID = int.Parse(TBox_ModuleID.Text.ToString(), System.Globalization.NumberStyles.Integer);
+                _Main.AllModbusDevices[_ModbusDeviceIndex].ModbusID = int.Parse(TBox_ModuleID.Text, System.Globalization.NumberStyles.Integer);
                 
                 _Main.AllModbusDevices[_ModbusDeviceIndex].ModbusIP = TBox_ModuleIP.Text;
 
@@ -280,15 +278,13 @@ namespace GW_249xM_Utility
         private void DataGridView_ModbusCommands_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridViewCell _CurrentCell = ((DataGridView)sender).CurrentCell;        
-            int _RowIndex = e.RowIndex;
-            int _ColIndex = e.ColumnIndex;
 
             int _IntegerData;
             // Under Mono a value typed into the entry row reads as null until the row is
             // committed, just after this event, so there is nothing to check yet.
             if (_CurrentCell.Value == null)
                 return;
-            switch (_ColIndex)
+            switch (e.ColumnIndex)
             {
                 case 0:
                     break;
@@ -296,11 +292,11 @@ namespace GW_249xM_Utility
                     // Only a warning is shown. The cell keeps the text, and BTN_OK_Click's parse
                     // later rejects it.
                     if (!int.TryParse(_CurrentCell.Value.ToString(), out _IntegerData))
-                        MessageBox.Show(string.Format("The \"Reg. Start Addr.\" is not a decimal number.\nPlease check again."), "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("The \"Reg. Start Addr.\" is not a decimal number.\nPlease check again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
                 case 2: // "Length" 欄位
                     if (!int.TryParse(_CurrentCell.Value.ToString(), out _IntegerData))
-                        MessageBox.Show(string.Format("The \"Len\" is not a decimal number.\nPlease check again."), "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show("The \"Len\" is not a decimal number.\nPlease check again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     break;
             }
         }
@@ -350,7 +346,7 @@ namespace GW_249xM_Utility
                     _CellStyle.ForeColor = Color.White;
                     myDataGridView.Rows[e.RowIndex].Cells[2].Style = _CellStyle;
 
-                    MessageBox.Show(string.Format("The \"Length\" field is larger than 64. Let it smaller in one command.\nPlease check it again."), "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("The \"Length\" field is larger than 64. Let it smaller in one command.\nPlease check it again.", "GW-249xM Utility", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
                 else
