@@ -291,7 +291,7 @@ namespace GW_249xM_Utility
 						//***** 建立 AllModbusDevices[] 結構 *****
 						AllModbusDevices[count] = new MBDeviceInfo();
 						AllModbusDevices[count].TotalCommands = 0;
-						AllModbusDevices[count].MBCommands = new MBCommandInfo[256];
+						AllModbusDevices[count].MBCommands = new MBCommandInfo[MAX_MBDEVICE_COMMAND_COUNT];
 						AllModbusDevices[count].FCShortName1 = "";
 						AllModbusDevices[count].FCShortName2 = "";
 						AllModbusDevices[count].FCShortName3 = "";
@@ -676,7 +676,7 @@ namespace GW_249xM_Utility
 		{
 			DataGridView Table = (DataGridView)sender;
 
-			Table.Rows[Table.Rows.Count - 1].Cells[7].Value = Properties.Resources.delete;
+			Table.Rows[Table.Rows.Count - 1].Cells[(int)MB_GridViewColIndex.Delete_ICON].Value = Properties.Resources.delete;
 		}
 
 		/// <summary>
@@ -754,7 +754,7 @@ namespace GW_249xM_Utility
 		private void DataGridView_ModbusDevices_CellClick(object sender, DataGridViewCellEventArgs e)
 		{
 			// Column 7 holds the delete icon.
-			if (e.ColumnIndex == 7)
+			if (e.ColumnIndex == (int)MB_GridViewColIndex.Delete_ICON)
 			{
 				// The last row is the entry row for a new device and cannot be deleted. A header
 				// click has RowIndex -1.
@@ -806,11 +806,11 @@ namespace GW_249xM_Utility
 					if (ModbusTotalDeviceCount == 0)
 					{
 						//***** 建立 AllModbusDevices[] 結構 *****
-						AllModbusDevices = new MBDeviceInfo[256];
+						AllModbusDevices = new MBDeviceInfo[MAX_MODBUS_DEVICE_COUNT];
 					}
 					AllModbusDevices[e.RowIndex] = new MBDeviceInfo();
 					AllModbusDevices[e.RowIndex].TotalCommands = 0;
-					AllModbusDevices[e.RowIndex].MBCommands = new MBCommandInfo[256];
+					AllModbusDevices[e.RowIndex].MBCommands = new MBCommandInfo[MAX_MBDEVICE_COMMAND_COUNT];
 					AllModbusDevices[e.RowIndex].FCShortName1 = "";
 					AllModbusDevices[e.RowIndex].FCShortName2 = "";
 					AllModbusDevices[e.RowIndex].FCShortName3 = "";
@@ -850,7 +850,7 @@ namespace GW_249xM_Utility
 				CBox_Parity.Enabled = true;
 				CBox_StopBit.Enabled = true;
 
-				DataGridView_ModbusDevices.Columns[2].Visible = false;
+				DataGridView_ModbusDevices.Columns[(int)MB_GridViewColIndex.Modbus_IP].Visible = false;
 			}
 			if (radioButton_2493.Checked)
 			{
@@ -865,7 +865,7 @@ namespace GW_249xM_Utility
 				CBox_Parity.Enabled = false;
 				CBox_StopBit.Enabled = false;
 
-				DataGridView_ModbusDevices.Columns[2].Visible = true;
+				DataGridView_ModbusDevices.Columns[(int)MB_GridViewColIndex.Modbus_IP].Visible = true;
 			}
 		}
 

@@ -324,7 +324,7 @@ namespace GW_249xM_Utility
             cellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
             DataGridView_ModbusDevices.DefaultCellStyle = cellStyle;
             // Row 0 must exist here too, or this throws. Only that row gets the icon at start-up.
-            DataGridView_ModbusDevices.Rows[0].Cells[7].Value = Resources.delete;
+            DataGridView_ModbusDevices.Rows[0].Cells[(int)MB_GridViewColIndex.Delete_ICON].Value = Resources.delete;
         }
         #endregion Form Main
 
