@@ -296,8 +296,8 @@ namespace GW_249xM_Utility
                 {
                     Label_TimeoutError.Visible = true;
                     // Shifts the retry label and combo right to make room for Label_TimeoutError.
-                    // The positions at lines 290-291 restore the normal layout, so both pairs must
-                    // follow the designer layout.
+                    // The positions in the else branch below restore the normal layout, so both
+                    // pairs must follow the designer layout.
                     label_ModbusRetry.Location = new Point(459, 16);
                     CBox_ModbusRetry.Location  = new Point(505, 12);
                 }
