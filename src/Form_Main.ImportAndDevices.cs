@@ -387,7 +387,6 @@ namespace GW_249xM_Utility
 						// 取得 Function Code 的摘要 FC1, FC2, FC3, FC4
 						if (cSplit[3] == "1")
 						{
-							// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 							if (AllModbusDevices[ModbusDeviceIndex].FCShortName1.Length == 0)
 							{
 								// Lengths of commands with the same function code are joined with
@@ -402,7 +401,6 @@ namespace GW_249xM_Utility
 						}
 						else if (cSplit[3] == "2")
 						{
-							// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 							if (AllModbusDevices[ModbusDeviceIndex].FCShortName2.Length == 0)
 							{
 								AllModbusDevices[ModbusDeviceIndex].FCShortName2 += cSplit[5];
@@ -414,7 +412,6 @@ namespace GW_249xM_Utility
 						}
 						else if (cSplit[3] == "3")
 						{
-							// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 							if (AllModbusDevices[ModbusDeviceIndex].FCShortName3.Length == 0)
 							{
 								AllModbusDevices[ModbusDeviceIndex].FCShortName3 += cSplit[5];
@@ -426,7 +423,6 @@ namespace GW_249xM_Utility
 						}
 						else if (cSplit[3] == "4")
 						{
-							// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 							if (AllModbusDevices[ModbusDeviceIndex].FCShortName4.Length == 0)
 							{
 								AllModbusDevices[ModbusDeviceIndex].FCShortName4 += cSplit[5];
@@ -445,7 +441,6 @@ namespace GW_249xM_Utility
 					// change both together.
 					for (count = 0; count < ModbusTotalDeviceCount; count++)
 					{
-						// 1. 修正模組「名稱」欄位有效資料被塞到「Modbus ID」欄位
 						string[] row = new string[]
 						{
 							AllModbusDevices[count].ModbusName,
@@ -690,7 +685,6 @@ namespace GW_249xM_Utility
 			string[] row;
 			string NumString;
 
-			// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 			DataGridView_ModbusDevices.Rows.Clear();
 			for (count = 0; count < ModbusTotalDeviceCount; count++)
 			{
@@ -824,7 +818,6 @@ namespace GW_249xM_Utility
 					Form_ModbusCommands formModbusCmd = new Form_ModbusCommands(this, e.RowIndex, isNewDevice, radioButton_2493.Checked);
 					formModbusCmd.ShowDialog();
 
-					// 4. 修正在解析更改 FC 下拉式清單時會將數字 "1" 字送到匯出的檔案中
 					DataGridView_ModbusDevices_Refresh();
 				}
 			}
