@@ -835,7 +835,6 @@ namespace GW_249xM_Utility
 				radioButton_2493.Checked = false;
 
 				label_SerialPort.Enabled = true;
-				label_SerialPort.Enabled = true;
 				label_SerialPort.BackColor = Color.PowderBlue;
 				panel_SerialPort.BackColor = Color.FromArgb(192, 255, 255);
 				CBox_BaudRate.Enabled = true;
@@ -849,7 +848,6 @@ namespace GW_249xM_Utility
 			{
 				radioButton_2492.Checked = false;
 
-				label_SerialPort.Enabled = false;
 				label_SerialPort.Enabled = false;
 				label_SerialPort.BackColor = Color.LightGray;
 				panel_SerialPort.BackColor = Color.LightGray;
